@@ -6,7 +6,7 @@ namespace LINQtoSQLStoredProc
     public partial class _Default : System.Web.UI.Page
     {
         #region "Variables"
-        private string strConnectionString = "Data Source=.\\SQLEXPRESS;AttachDbFilename=|DataDirectory|\\Sales.mdf;Integrated Security=True;User Instance=True";
+        private string strConnectionString = System.Configuration.ConfigurationManager.ConnectionStrings["Sales"].ConnectionString;
         #endregion
 
         protected void Page_Load(object sender, EventArgs e)
