@@ -15,7 +15,7 @@ namespace LINQtoSQLStoredProc
 
             foreach (clsCustomerEntity objCustomerEntity in objMyContext.getCustomerAll())
             {
-                Response.Write(objCustomerEntity.CustomerCode);
+                Response.Write(Server.HtmlEncode(objCustomerEntity.CustomerCode));
             }
         }
     }
