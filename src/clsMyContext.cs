@@ -15,8 +15,7 @@ namespace LINQtoSQLStoredProc
         public ISingleResult<clsCustomerEntity> getCustomerAll()
         {
             IExecuteResult objExecute = ExecuteMethodCall(this, (MethodInfo)MethodInfo.GetCurrentMethod());
-            ISingleResult<clsCustomerEntity> objISingleResult = (ISingleResult<clsCustomerEntity>)objExecute.ReturnValue;
-            return objISingleResult;
+            return (ISingleResult<clsCustomerEntity>)objExecute.ReturnValue;
         }
     }
 }
